@@ -1,0 +1,32 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class FireControlKUKU : MonoBehaviour
+{
+    public GameObject plane;
+    public bool s;
+    public void Go()
+    {
+        plane = GameObject.FindGameObjectWithTag("Plane");
+        GetComponent<ParticleSystem>().Play();
+        s = true;
+    }
+    /// <summary>
+    /// Once Go has found the plane, the effect sits 3.126523 right of and 0.241092 above it each
+    /// frame; z is never changed.
+    /// </summary>
+    void Update()
+    {
+        // This stays false until Go has found the plane, so plane is never read before then.
+        if (s)
+        {
+            float x = plane.transform.position.x + 3.126523f;
+            Vector3 temp = transform.position;
+            temp.x = x;
+            transform.position = temp;
+            float y = plane.transform.position.y + 0.241092f;
+            temp = transform.position;
+            temp.y = y;
+            transform.position = temp;
+        }
+    }
+}
