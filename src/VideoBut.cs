@@ -1,8 +1,10 @@
 using UnityEngine;
+using UnityEngine.Purchasing;
 
 public class VideoBut : MonoBehaviour {
 
     public GameObject Re;
+    public GameObject Thanks;
 
     void Start()
     {
@@ -26,7 +28,19 @@ public class VideoBut : MonoBehaviour {
 
     }
 
+    /// <summary>
+    /// The remove-ads purchase: once paid, ads are off for good and a thanks popup shows.
+    /// </summary>
     public void NoAAdsNow()
     {
+        Store.Purchase("noads", paid =>
+        {
+            if (paid)
+            {
+                GameObject.FindGameObjectWithTag("Save").gameObject.SendMessage("NoAdsNow");
+                GameObject.FindGameObjectWithTag("NoAds").gameObject.SendMessage("NoAdsNow");
+                Instantiate(Thanks, new Vector2(0, 0), Thanks.transform.rotation).SendMessage("Go");
+            }
+        });
     }
 }

@@ -45,14 +45,20 @@ namespace UnityEngine
 		public static void LoadScene(int index)
 		{
 			foreach (GameObject go in objects.ToList())
-				if (!go.persistent) Kill(go);
+				if (!Root(go).persistent) Kill(go);
 			objects.RemoveAll(o => o.destroyed);
 			scenes[index]();
-			foreach (GameObject go in objects.Where(o => o.persistent).ToList())
+			foreach (GameObject go in objects.Where(o => Root(o).persistent).ToList())
 				Send(go, "OnLevelWasLoaded", index, true, false);
 		}
 
 		internal static void RequestLoad(int index) { levelToLoad = index; }
+
+		static GameObject Root(GameObject go)
+		{
+			while (go.transform.parent != null) go = go.transform.parent.gameObject;
+			return go;
+		}
 
 		/// <summary>An object outside the scene, as a prefab asset is: it runs nothing until copied.</summary>
 		public static GameObject NewPrefab(string name) { return new GameObject(name, false); }
@@ -103,6 +109,7 @@ namespace UnityEngine
 		{
 			FrameCount++;
 			Time += FrameTime;
+			DestroyPending();
 			RunStarts();
 			Physics();
 			foreach (GameObject go in objects.ToList())
@@ -112,15 +119,21 @@ namespace UnityEngine
 							Call(m, "Update", null, false);
 			RunCoroutines();
 			RunStarts();
-			foreach (Object o in toDestroy.ToList()) Kill(o);
-			toDestroy.Clear();
-			objects.RemoveAll(o => o.destroyed);
+			DestroyPending();
 			if (levelToLoad >= 0)
 			{
 				int level = levelToLoad;
 				levelToLoad = -1;
 				LoadScene(level);
 			}
+		}
+
+		/// <summary>What Destroy was asked for, in this frame or by input before it.</summary>
+		static void DestroyPending()
+		{
+			foreach (Object o in toDestroy.ToList()) Kill(o);
+			toDestroy.Clear();
+			objects.RemoveAll(o => o.destroyed);
 		}
 
 		static void RunStarts()

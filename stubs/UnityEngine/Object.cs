@@ -54,7 +54,6 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target is Component c ? c.gameObject : (GameObject)target;
-			while (go.transform.parent != null) go = go.transform.parent.gameObject;
 			go.persistent = true;
 		}
 	}
