@@ -25,9 +25,9 @@ public class Coin : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		// Fires once when the coin is still ahead of the plane; allowSC is re-armed only once the
-		// plane is past it.
-		if ((planee.position.x  < transform.position.x + 0.001f) && allowSC == true) 
+		// Fires once when the plane reaches the coin; allowSC is re-armed only once the plane is
+		// back at or behind it.
+		if ((planee.position.x  >= transform.position.x + 0.001f) && allowSC == true) 
 		{
 				StartCoroutine(Done());
 				SoundBut = GameObject.FindGameObjectWithTag("Sound");
@@ -36,6 +36,6 @@ public class Coin : MonoBehaviour
 			GetComponent<AudioSource>().PlayOneShot(Sound, 5.5F);
 			allowSC = false;
 		}
-		if (planee.position.x  > transform.position.x + 0.001f) allowSC = true; 
+		if (planee.position.x  <= transform.position.x + 0.001f) allowSC = true; 
 	}
 }

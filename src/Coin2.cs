@@ -68,8 +68,8 @@ if (( ((SpriteRenderer)(back.gameObject).GetComponent(typeof(SpriteRenderer))).s
 	// Update is called once per frame
 	void Update () 
 	{
-		// The trigger runs while the coin is still ahead of the plane, not on contact.
-		if ((planee.position.x  < transform.position.x + 0.001f) && allowSC == true) 
+		// The trigger runs once the plane reaches the coin.
+		if ((planee.position.x  >= transform.position.x + 0.001f) && allowSC == true) 
 		{
 			StartCoroutine(Done());
 			SoundBut = GameObject.FindGameObjectWithTag("Sound");
@@ -77,8 +77,7 @@ if (( ((SpriteRenderer)(back.gameObject).GetComponent(typeof(SpriteRenderer))).s
 			GetComponent<AudioSource>().PlayOneShot(Sound, 5.5F);
 			allowSC = false;
 		}
-		// Re-arms once the plane passes the coin, so a coin that survives could fire again if the
-		// plane came back behind it.
-		if (planee.position.x  > transform.position.x + 0.001f) allowSC = true; 
+		// Re-arms once the plane is back at or behind the coin.
+		if (planee.position.x  <= transform.position.x + 0.001f) allowSC = true; 
 	}
 }

@@ -22,17 +22,17 @@ public class CoinFi : MonoBehaviour
   }
   public virtual void Update() {
     bool ас = true;
-    // Fires while the plane's x is below the coin's x plus 0.001; allowSC stops it repeating every
+    // Fires once the plane's x reaches the coin's x plus 0.001; allowSC stops it repeating every
     // frame.
-    if (planee.position.x < transform.position.x + 0.001f && allowSC == ас) {
+    if (planee.position.x >= transform.position.x + 0.001f && allowSC == ас) {
       StartCoroutine(Done());
       SoundBut = GameObject.FindGameObjectWithTag("Sound");
       // The pickup sound plays only when the object tagged "Sound" is named "Sound1".
       if (SoundBut.gameObject.name == "Sound1") GetComponent<AudioSource>().PlayOneShot(this.Sound, 8.3F);
       allowSC = false;
     }
-    // Re-arms the pickup once the plane's x passes that same mark.
-    if (planee.position.x > transform.position.x + 0.001f) allowSC = true;
+    // Re-arms the pickup once the plane's x is back at or behind that same mark.
+    if (planee.position.x <= transform.position.x + 0.001f) allowSC = true;
   }
   public virtual void Main() {
   }

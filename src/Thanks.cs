@@ -11,7 +11,7 @@ public class Thanks : MonoBehaviour
         yes = true;
     }
 
-    void OnMouseDone()
+    void OnMouseDown()
     {
         if (yes)
         {
