@@ -35,9 +35,11 @@ public static class Program
 		Engine.PrefsPath = prefsPath;
 		UnityEngine.Random.InitState(seed);
 		Engine.RegisterScene(1, GameScene.Build);
-		Engine.LoadScene(1);
 		output.WriteLine(Help);
 		output.WriteLine("buttons: " + string.Join(" ", GameScene.ClickNames));
+		Engine.LoadScene(1);
+		// The first frames pass before a player can react, as on a device.
+		Engine.RunFrames(5);
 	}
 
 	/// <summary>Carries out one typed command; false after quit.</summary>

@@ -306,6 +306,8 @@ public class Environment : MonoBehaviour
                 // LoadCityes() both treat 7 as the finished state and send NoAsr again.
                 Cityes = 7;
                 Save = GameObject.FindGameObjectWithTag("Save");
+                // The coins of this run are handed over too, or savestuff writes the last saved total.
+                Save.gameObject.SendMessage("ScoreIs", CoinsUiJav.playerscore);
                 // HMCityes is sent before savestuff, so the saved data already holds 7 when the
                 // save runs.
                 Save.gameObject.SendMessage("HMCityes", Cityes);

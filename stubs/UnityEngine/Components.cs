@@ -97,12 +97,6 @@ namespace UnityEngine
 		public Camera worldCamera;
 	}
 
-	public static class Time
-	{
-		public static float deltaTime { get { return Engine.FrameTime; } }
-		public static float time { get { return Engine.Time; } }
-	}
-
 	public static class Input
 	{
 		public static bool GetMouseButton(int button) { return button == 0 && Engine.Held; }

@@ -26,8 +26,6 @@ namespace UnityEngine
 
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-		public static implicit operator bool(Object o) { return o != null; }
-
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && !Alive; }
 
 		public override int GetHashCode() { return base.GetHashCode(); }
@@ -36,17 +34,7 @@ namespace UnityEngine
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject source = original is Component c ? c.gameObject : (GameObject)(Object)original;
-			GameObject copy = Engine.Clone(source, position, rotation);
-			if (original is Component)
-				return (T)(Object)copy.GetComponent(original.GetType());
-			return (T)(Object)copy;
-		}
-
-		public static T Instantiate<T>(T original) where T : Object
-		{
-			Transform t = original is Component c ? c.transform : ((GameObject)(Object)original).transform;
-			return Instantiate(original, t.position, t.rotation);
+			return (T)(Object)Engine.Clone((GameObject)(Object)original, position, rotation);
 		}
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
