@@ -25,12 +25,26 @@ public sealed class Game
 
 	public Game(string prefs = null, int seed = 1)
 	{
-		Prefs = prefs ?? Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+		Prefs = prefs ?? NewPrefsPath();
 		Engine.Reset();
 		Social.Reset();
 		Store.Paid = false;
 		foreach (var f in Statics) f.Key.SetValue(null, f.Value);
 		Program.Start(output, Prefs, seed);
+	}
+
+	/// <summary>The PlayerPrefs files of this test run, in one folder that each run starts empty.</summary>
+	static readonly string PrefsFolder = NewFolder(Path.Combine(AppContext.BaseDirectory, "prefs"));
+
+	static string NewFolder(string path)
+	{
+		if (Directory.Exists(path)) Directory.Delete(path, true);
+		return Directory.CreateDirectory(path).FullName;
+	}
+
+	static string NewPrefsPath()
+	{
+		return Path.Combine(PrefsFolder, Guid.NewGuid() + ".prefs");
 	}
 
 	/// <summary>Types the commands, one a line, and returns what the game printed meanwhile.</summary>
@@ -64,7 +78,7 @@ public sealed class Game
 	/// <summary>A PlayerPrefs file as an earlier launch left it: the defaults Save seeds, then the given keys.</summary>
 	public static string Saved(params (string key, int value)[] keys)
 	{
-		string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".prefs");
+		string path = NewPrefsPath();
 		var prefs = new System.Collections.Generic.Dictionary<string, int> { ["two"] = 0, ["Pers"] = 0, ["NowBack"] = 1, ["NowPlane"] = 1,
 			["Money"] = 0, ["Planes"] = 1, ["Backs"] = 1, ["Cityes"] = 1, ["Best"] = 0, ["adss"] = 11, ["NoMonets"] = 11 };
 		foreach (var k in keys) prefs[k.key] = k.value;
