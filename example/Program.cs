@@ -79,16 +79,6 @@ public static class Program
 		return live.FirstOrDefault(go => go.name == name) ?? live.FirstOrDefault(go => go.name.StartsWith(name, StringComparison.Ordinal));
 	}
 
-	static bool Shown(GameObject go)
-	{
-		for (Transform t = go.transform; t != null; t = t.parent)
-		{
-			Canvas canvas = t.GetComponent<Canvas>();
-			if (!t.gameObject.activeSelf || (canvas != null && !canvas.enabled)) return false;
-		}
-		return true;
-	}
-
 	static void Show(TextWriter output)
 	{
 		output.WriteLine("time " + Engine.Time.ToString("0.00") + "s, frame " + Engine.FrameCount);
@@ -98,7 +88,7 @@ public static class Program
 		GameObject back = GameObject.FindGameObjectWithTag("BACKTAG");
 		if (back != null)
 			output.WriteLine("backdrop " + back.GetComponent<SpriteRenderer>().sprite);
-		foreach (GameObject go in Engine.Objects.Where(Shown))
+		foreach (GameObject go in Engine.Objects.Where(Engine.Shown))
 		{
 			Text text = go.GetComponent<Text>();
 			if (text != null && text.enabled && text.text != "")

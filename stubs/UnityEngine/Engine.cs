@@ -89,14 +89,20 @@ namespace UnityEngine
 		{
 			Button b = go.GetComponent<Button>();
 			Image image = go.GetComponent<Image>();
-			if (b == null || !go.activeInHierarchy || !b.enabled || !b.interactable || (image != null && !image.enabled))
+			if (b == null || !Shown(go) || !b.enabled || !b.interactable || (image != null && !image.enabled))
 				return false;
+			b.onClick.Invoke();
+			return true;
+		}
+
+		/// <summary>Whether the object is on screen: it and its parents active, no canvas among them off.</summary>
+		public static bool Shown(GameObject go)
+		{
 			for (Transform t = go.transform; t != null; t = t.parent)
 			{
 				Canvas canvas = t.GetComponent<Canvas>();
-				if (canvas != null && !canvas.enabled) return false;
+				if (!t.gameObject.activeSelf || (canvas != null && !canvas.enabled)) return false;
 			}
-			b.onClick.Invoke();
 			return true;
 		}
 
