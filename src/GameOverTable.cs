@@ -53,7 +53,6 @@ public class GameOverTable : MonoBehaviour
     }
     public void ScoreFinal()
     {
-        
-
+        Score(GameObject.FindGameObjectWithTag("Plane").GetComponent<Control>().SC);
     }
 }

@@ -42,6 +42,8 @@ public class WorldTests
 		Assert.Contains(", -11.61, -5.00)", end); // landed
 		Assert.Contains("text WinText1: YOU WIN!", end);
 		Assert.Contains("text WinText2: THANKS FOR PLAYING", end);
+		int score = game.Plane.GetComponent<Control>().SC; // beats the saved best, 0
+		Assert.Contains("is%20" + score + "%21", game.Do("click Share"));
 	}
 
 	[Fact]
