@@ -84,7 +84,13 @@ public static class Program
 		output.WriteLine("time " + Engine.Time.ToString("0.00") + "s, frame " + Engine.FrameCount);
 		GameObject plane = GameObject.FindGameObjectWithTag("Plane");
 		if (plane != null)
+		{
 			output.WriteLine("plane " + plane.name + " at " + plane.transform.position);
+			// The buildings still ahead, nearest first: the gap of each is centred on its y.
+			var ahead = Engine.Objects.Where(go => (go.GetComponent<Building>() != null || go.GetComponent<Building2>() != null) && go.transform.position.x > plane.transform.position.x);
+			foreach (GameObject building in ahead.OrderBy(go => go.transform.position.x))
+				output.WriteLine("building " + building.name + " at " + building.transform.position);
+		}
 		GameObject back = GameObject.FindGameObjectWithTag("BACKTAG");
 		if (back != null)
 			output.WriteLine("backdrop " + back.GetComponent<SpriteRenderer>().sprite);
