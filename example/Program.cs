@@ -86,8 +86,11 @@ public static class Program
 		if (plane != null)
 		{
 			output.WriteLine("plane " + plane.name + " at " + plane.transform.position);
-			// The buildings still ahead, nearest first: the gap of each is centred on its y.
-			var ahead = Engine.Objects.Where(go => (go.GetComponent<Building>() != null || go.GetComponent<Building2>() != null) && go.transform.position.x > plane.transform.position.x);
+			// The buildings not yet behind the plane's back edge, nearest first: the gap of each is
+			// centred on its y.
+			float backEdge = plane.transform.position.x - plane.GetComponent<BoxCollider2D>().size.x / 2;
+			var ahead = Engine.Objects.Where(go => (go.GetComponent<Building>() != null || go.GetComponent<Building2>() != null)
+				&& go.transform.position.x + go.GetComponent<BoxCollider2D>().size.x / 2 > backEdge);
 			foreach (GameObject building in ahead.OrderBy(go => go.transform.position.x))
 				output.WriteLine("building " + building.name + " at " + building.transform.position);
 		}
