@@ -181,8 +181,9 @@ public float RWinT;
 		KUKUHelp.gameObject.GetComponent<SpriteRenderer>().enabled = true;
 		yield return new WaitForSeconds(3);
 		KUKUHelp.gameObject.GetComponent<SpriteRenderer>().enabled = false;
-		// Re-arming is skipped after Win, so the cycle ends with the win sequence.
-		if (!Win) AllowTabl = true;
+		// Re-arming is skipped once YouWin has cleared AllowTabl3, so the cycle ends with the win
+		// sequence. A death clears it too, but sets Ddead, and the cycle goes on as before.
+		if (!Win && (AllowTabl3 || Ddead)) AllowTabl = true;
 	}
 
 	public IEnumerator Presents() {
@@ -205,7 +206,8 @@ public float RWinT;
 
 	/// <summary>
 	/// All three voice flags are cleared at once so Update cannot start a second copy while this
-	/// one waits. Each branch re-arms only its own flag after its cooldown, and never after Win.
+	/// one waits. Each branch re-arms only its own flag after its cooldown, and never after Win. The
+	/// flags that a death or YouWin clears (Ddead set, AllowTabl3 cleared) stay cleared.
 	/// </summary>
 	public IEnumerator GoStartAudi() {
 		AllowStartAudiSM = false;
@@ -252,7 +254,7 @@ public float RWinT;
         	if (AllowSound) GetComponent<AudioSource>().PlayOneShot(SMAUD3, 1.8f);
         	}
         yield return new WaitForSeconds(7);
-        if (!Win)  AllowStartAudiSM = true;
+        if (!Win && !Ddead && AllowTabl3)  AllowStartAudiSM = true;
     	}
     	if (PlaneNum == 3) {
         RandStartAud = Random.Range(1, 4);
@@ -265,7 +267,7 @@ public float RWinT;
         	if (AllowSound) GetComponent<AudioSource>().PlayOneShot(BoiNAUD3, 1.8f);
         	}
         yield return new WaitForSeconds(7);
-        if (!Win) AllowNormAudi = true;
+        if (!Win && !Ddead && AllowTabl3) AllowNormAudi = true;
     	}
     	if (PlaneNum == 7) {
         RandStartAud = Random.Range(1, 5);
@@ -280,7 +282,7 @@ public float RWinT;
         	if (AllowSound) GetComponent<AudioSource>().PlayOneShot(WAUD4, 1.8f);
         	}
         yield return new WaitForSeconds(4f);
-        	if (!Win) AllowNormAudi = true;
+        	if (!Win && !Ddead && AllowTabl3) AllowNormAudi = true;
     	}
     	if (PlaneNum == 9) {
         RandStartAud = Random.Range(1, 3);
@@ -290,7 +292,7 @@ public float RWinT;
         	if (AllowSound) GetComponent<AudioSource>().PlayOneShot(SAUD2, 1.8f);
         	}
         yield return new WaitForSeconds(4f);
-        if (!Win)  AllowNormAudi = true;
+        if (!Win && !Ddead && AllowTabl3)  AllowNormAudi = true;
     	}
     }        
 	}
@@ -514,14 +516,15 @@ if (Win && !Ddead) {
     	gameObject.transform.position = gameObject.transform.position = new Vector2 (gameObject.transform.position.x, -11.61f);
     	gameObject.transform.position = gameObject.transform.position = new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y , -5);
     	// During the final slide Speed drops by 0.005 per frame, so 0.6 needs 120 frames. Over
-    	// that time the pitch falls 0.0065 per frame, 0.78 in total. Float steps can overshoot
-    	// below zero, and the else branch snaps Speed back to exactly 0.
+    	// that time the pitch falls 0.0065 per frame, 0.78 in total, and it stops at 0, which
+    	// PlaneNum 8's 0.8 (160 frames, 1.04) would pass. Float steps can overshoot below zero,
+    	// and the else branch snaps Speed back to exactly 0.
     	if (Speed > 0) 
     		{
             	Empty.gameObject.SendMessage("Ended");
             	BACK.gameObject.SendMessage("Endedd");
 				Speed -= 0.005f;
-    		if (PlaneNum != 9)	GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch - 0.0065f;
+    		if (PlaneNum != 9)	GetComponent<AudioSource>().pitch = System.Math.Max(0f, GetComponent<AudioSource>().pitch - 0.0065f);
 				if (PlaneNum == 1 || PlaneNum == 5) animator.SetBool("ImDead", true);
            }
            else {
@@ -860,13 +863,14 @@ public void Score2 ()
 
  /// <summary>
  /// Blink cycle: a 0.2 s wait, TAP on for 0.6 s (only if the run has not started), off for 0.6 s,
- /// then re-armed. That is about 1.4 s per blink.
+ /// then re-armed. That is about 1.4 s per blink. TapTextCan is cleared before the first wait, so
+ /// Update starts one copy at a time.
  /// </summary>
  public IEnumerator TAPf ()
  {
  	allowTapText = false;
- 	yield return new WaitForSeconds (0.2f);
  	TapTextCan = false;
+ 	yield return new WaitForSeconds (0.2f);
  	if (notgo == true)
     	TAP = true;
     yield return new WaitForSeconds (0.6f);
